@@ -14,6 +14,7 @@ namespace Autodesk.Revit.ApplicationExtensions
     {
         private readonly Dictionary<Guid, List<IInternalMessageListener>> listeners = new Dictionary<Guid, List<IInternalMessageListener>>();
 
+        /// <inheritdoc/>
         public void PostMessage(InternalMessage message)
         {
             if (listeners.TryGetValue(message.TypeId, out var subscribers))
@@ -22,6 +23,7 @@ namespace Autodesk.Revit.ApplicationExtensions
             }
         }
 
+        /// <inheritdoc/>
         public void SubscribeToMessage(Guid messageTypeId, IInternalMessageListener messageListener)
         {
             if (!listeners.TryGetValue(messageTypeId, out var subscribers))
@@ -31,6 +33,7 @@ namespace Autodesk.Revit.ApplicationExtensions
             subscribers.Add(messageListener);
         }
 
+        /// <inheritdoc/>
         public void UnsubscribeToMessage(Guid messageTypeId, Guid messageListenerId)
         {
             if (listeners.TryGetValue(messageTypeId, out var subscribers))
